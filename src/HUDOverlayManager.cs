@@ -383,7 +383,7 @@ public class HUDOverlayManager
     /// Matching ignores case. A null type throws here, because ToLower is called on it. Unknown
     /// types fall back to the application glyph.
     /// </summary>
-    private string GetTypeIconGlyph(string type)
+    public string GetTypeIconGlyph(string type)
     {
         switch (type.ToLower())
         {
@@ -399,7 +399,7 @@ public class HUDOverlayManager
     /// Unlike the icon lookup, type matching here is case-sensitive, so a type in different casing
     /// gets the generic "Element" title.
     /// </summary>
-    private string GetEntryTitle(WorkspaceEntry entry)
+    public string GetEntryTitle(WorkspaceEntry entry)
     {
         if (entry.Type == "application" || entry.Type == "file")
         {
@@ -447,7 +447,7 @@ public class HUDOverlayManager
     /// A null or empty result suppresses the subtitle line. Application and unknown types show
     /// AppPath, which may be empty.
     /// </summary>
-    private string GetEntrySubtitle(WorkspaceEntry entry)
+    public string GetEntrySubtitle(WorkspaceEntry entry)
     {
         if (entry.Type == "website")
         {

@@ -37,6 +37,9 @@ public class Workspace
     public bool IsFavorite { get; set; }
     
     [DataMember]
+    public bool FocusMode { get; set; }
+    
+    [DataMember]
     public int LaunchCount { get; set; }
     
     [DataMember]

@@ -26,6 +26,7 @@ public class WorkspaceManagerTests : IDisposable
         Workspace workspace = NewWorkspace("Arbeit");
         workspace.RestoreDocuments = false;
         workspace.IsFavorite = true;
+        workspace.FocusMode = true;
         workspace.LaunchCount = 3;
         new WorkspaceManager(_folder).Add(workspace);
 
@@ -34,6 +35,7 @@ public class WorkspaceManagerTests : IDisposable
         Assert.Equal("Arbeit", loaded.Name);
         Assert.False(loaded.RestoreDocuments);
         Assert.True(loaded.IsFavorite);
+        Assert.True(loaded.FocusMode);
         Assert.Equal(3, loaded.LaunchCount);
         Assert.Equal(2, loaded.Entries.Count);
         Assert.Equal("C:\\Apps\\editor.exe", loaded.Entries[0].AppPath);
