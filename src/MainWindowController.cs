@@ -113,6 +113,8 @@ public class MainWindowController
             WorkspaceManager.Shared.Save();
         };
         ((Button)Window.FindName("BtnEditWorkspace")).Click += (s, e) => OpenModal(_current, null);
+        ((Button)Window.FindName("BtnCaptureWorkspace")).Click += (s, e) => OpenModal(null, WindowCapture.CaptureOpenWindows());
+        ((Button)Window.FindName("BtnUpdateWorkspaceState")).Click += (s, e) => UpdateCurrentWorkspace();
 
         _btnModalSave.Click += (s, e) => SaveModal();
         _btnModalDelete.Click += (s, e) => DeleteModalWorkspace();
@@ -175,6 +177,15 @@ public class MainWindowController
         {
             _detailEntriesStack.Children.Add(CreateEntryRow(entry));
         }
+    }
+
+    private void UpdateCurrentWorkspace()
+    {
+        _current.Entries = WindowCapture.CaptureOpenWindows();
+        _current.ModifiedAt = DateTime.UtcNow.ToString("o");
+        WorkspaceManager.Shared.Save();
+        Refresh();
+        ShowWorkspace(_current);
     }
 
     private static string Subtitle(Workspace workspace)
