@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Threading.Tasks;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
@@ -39,6 +40,9 @@ public class MainWindowController
     private readonly TextBlock _detailHeaderIcon;
     private readonly TextBlock _detailHeaderName;
     private readonly TextBlock _detailHeaderSubtitle;
+    private readonly Border _detailMonitorStatusBadge;
+    private readonly TextBlock _detailMonitorStatusIcon;
+    private readonly TextBlock _detailMonitorStatusText;
     private readonly CheckBox _chkFocusMode;
     private readonly CheckBox _chkRestoreDocuments;
     private readonly StackPanel _detailEntriesStack;
@@ -76,6 +80,9 @@ public class MainWindowController
         _detailHeaderIcon = (TextBlock)Window.FindName("DetailHeaderIcon");
         _detailHeaderName = (TextBlock)Window.FindName("DetailHeaderName");
         _detailHeaderSubtitle = (TextBlock)Window.FindName("DetailHeaderSubtitle");
+        _detailMonitorStatusBadge = (Border)Window.FindName("DetailMonitorStatusBadge");
+        _detailMonitorStatusIcon = (TextBlock)Window.FindName("DetailMonitorStatusIcon");
+        _detailMonitorStatusText = (TextBlock)Window.FindName("DetailMonitorStatusText");
         _chkFocusMode = (CheckBox)Window.FindName("ChkFocusMode");
         _chkRestoreDocuments = (CheckBox)Window.FindName("ChkRestoreDocuments");
         _detailEntriesStack = (StackPanel)Window.FindName("DetailEntriesStack");
@@ -115,6 +122,8 @@ public class MainWindowController
         ((Button)Window.FindName("BtnEditWorkspace")).Click += (s, e) => OpenModal(_current, null);
         ((Button)Window.FindName("BtnCaptureWorkspace")).Click += (s, e) => OpenModal(null, WindowCapture.CaptureOpenWindows());
         ((Button)Window.FindName("BtnUpdateWorkspaceState")).Click += (s, e) => UpdateCurrentWorkspace();
+        ((Button)Window.FindName("BtnLaunchWorkspace")).Click += (s, e) => LaunchCurrentWorkspace();
+        ((Button)Window.FindName("BtnHudPreview")).Click += (s, e) => HUDOverlayManager.Shared.ShowPreview(_current.Entries);
 
         _btnModalSave.Click += (s, e) => SaveModal();
         _btnModalDelete.Click += (s, e) => DeleteModalWorkspace();
@@ -172,6 +181,15 @@ public class MainWindowController
         _chkFocusMode.IsChecked = _current.FocusMode;
         _chkRestoreDocuments.IsChecked = _current.RestoreDocuments;
 
+        // Green when every window finds its monitor again, amber when the setup has changed.
+        bool fits = _current.Entries.TrueForAll(WorkspaceLauncher.FitsCurrentScreens);
+        Brush statusBrush = BrushOf(fits ? "#00FF66" : "#FFB800");
+        _detailMonitorStatusBadge.Background = BrushOf(fits ? "#2000FF66" : "#20FFB800");
+        _detailMonitorStatusIcon.Text = fits ? "\uE930" : "\uE7BA";
+        _detailMonitorStatusIcon.Foreground = statusBrush;
+        _detailMonitorStatusText.Text = fits ? "Konfiguration optimal" : "Monitor-Setup geändert";
+        _detailMonitorStatusText.Foreground = statusBrush;
+
         _detailEntriesStack.Children.Clear();
         foreach (WorkspaceEntry entry in _current.Entries)
         {
@@ -186,6 +204,19 @@ public class MainWindowController
         WorkspaceManager.Shared.Save();
         Refresh();
         ShowWorkspace(_current);
+    }
+
+    private async void LaunchCurrentWorkspace()
+    {
+        Workspace workspace = _current;
+        // Starting apps and waiting for their windows would freeze the window on the UI thread.
+        await Task.Run(() => WorkspaceLauncher.Launch(workspace));
+        WorkspaceManager.Shared.Save();
+        Refresh();
+        if (_current != null)
+        {
+            RenderDetail();
+        }
     }
 
     private static string Subtitle(Workspace workspace)
