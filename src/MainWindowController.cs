@@ -8,9 +8,11 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
 using System.Windows.Input;
+using System.Windows.Interop;
 using System.Windows.Markup;
 using System.Windows.Media;
 using System.Windows.Media.Imaging;
+using Microsoft.Win32;
 
 /// <summary>
 /// The code behind the main window: the XAML has no x:Class, so its elements are found by name.
@@ -23,6 +25,9 @@ public class MainWindowController
     private static readonly FontFamily SymbolFont = new FontFamily("Segoe MDL2 Assets");
     private static readonly Brush CyanBrush = BrushOf("#00F2FF");
     private static readonly Brush DimBrush = BrushOf("#88FFFFFF");
+    private const string JsonFilter = "JSON-Datei (*.json)|*.json";
+    private const int HotkeyId = 1;
+    private const uint HotkeyKeyD = 0x44;
 
     public Window Window { get; private set; }
 
@@ -128,6 +133,16 @@ public class MainWindowController
         _btnModalSave.Click += (s, e) => SaveModal();
         _btnModalDelete.Click += (s, e) => DeleteModalWorkspace();
         ((Button)Window.FindName("BtnModalCancel")).Click += (s, e) => _modalOverlayGrid.Visibility = Visibility.Collapsed;
+
+        ((Button)Window.FindName("BtnExportWorkspaces")).Click += (s, e) => ExportWorkspaces();
+        ((Button)Window.FindName("BtnImportWorkspaces")).Click += (s, e) => ImportWorkspaces();
+        CheckBox chkAutostart = (CheckBox)Window.FindName("ChkAutostart");
+        chkAutostart.IsChecked = AutostartManager.IsEnabled();
+        chkAutostart.Click += (s, e) => AutostartManager.SetEnabled(chkAutostart.IsChecked == true);
+
+        // The hotkey needs the window's handle, which exists from SourceInitialized on.
+        Window.SourceInitialized += (s, e) => RegisterHotkey();
+        Window.Closing += (s, e) => NativeMethods.UnregisterHotKey(new WindowInteropHelper(Window).Handle, HotkeyId);
 
         Refresh();
     }
@@ -388,6 +403,62 @@ public class MainWindowController
         _modalOverlayGrid.Visibility = Visibility.Collapsed;
         Refresh();
         ShowView(_dashboardView);
+    }
+
+    private void ExportWorkspaces()
+    {
+        SaveFileDialog dialog = new SaveFileDialog { Filter = JsonFilter, FileName = "workspaces.json" };
+        if (dialog.ShowDialog(Window) == true)
+        {
+            WorkspaceManager.Shared.Export(dialog.FileName);
+        }
+    }
+
+    private void ImportWorkspaces()
+    {
+        OpenFileDialog dialog = new OpenFileDialog { Filter = JsonFilter };
+        if (dialog.ShowDialog(Window) != true)
+        {
+            return;
+        }
+        int count;
+        try
+        {
+            count = WorkspaceManager.Shared.Import(dialog.FileName);
+        }
+        catch (Exception ex)
+        {
+            MessageBox.Show(Window, String.Format("Die Datei konnte nicht importiert werden: {0}", ex.Message), "DeskPilot");
+            return;
+        }
+        Refresh();
+        MessageBox.Show(Window, String.Format("{0} Workspaces importiert.", count), "DeskPilot");
+    }
+
+    /// <summary>
+    /// Ctrl+Alt+D brings the deck to the front. When another program holds the key,
+    /// RegisterHotKey fails and the program runs without it.
+    /// </summary>
+    private void RegisterHotkey()
+    {
+        IntPtr handle = new WindowInteropHelper(Window).Handle;
+        NativeMethods.RegisterHotKey(handle, HotkeyId, NativeMethods.MOD_CONTROL | NativeMethods.MOD_ALT, HotkeyKeyD);
+        HwndSource.FromHwnd(handle).AddHook(OnWindowMessage);
+    }
+
+    private IntPtr OnWindowMessage(IntPtr hwnd, int msg, IntPtr wParam, IntPtr lParam, ref bool handled)
+    {
+        if (msg == NativeMethods.WM_HOTKEY && wParam.ToInt32() == HotkeyId)
+        {
+            Window.Show();
+            if (Window.WindowState == WindowState.Minimized)
+            {
+                Window.WindowState = WindowState.Normal;
+            }
+            Window.Activate();
+            handled = true;
+        }
+        return IntPtr.Zero;
     }
 
     /// <summary>
