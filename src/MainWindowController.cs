@@ -52,6 +52,7 @@ public class MainWindowController
     private readonly CheckBox _chkRestoreDocuments;
     private readonly StackPanel _detailEntriesStack;
     private readonly Grid _modalOverlayGrid;
+    private readonly TextBlock _modalTitleIcon;
     private readonly TextBlock _modalTitleText;
     private readonly TextBox _txtModalWorkspaceName;
     private readonly UniformGrid _modalCategoryGrid;
@@ -92,6 +93,7 @@ public class MainWindowController
         _chkRestoreDocuments = (CheckBox)Window.FindName("ChkRestoreDocuments");
         _detailEntriesStack = (StackPanel)Window.FindName("DetailEntriesStack");
         _modalOverlayGrid = (Grid)Window.FindName("ModalOverlayGrid");
+        _modalTitleIcon = (TextBlock)Window.FindName("ModalTitleIcon");
         _modalTitleText = (TextBlock)Window.FindName("ModalTitleText");
         _txtModalWorkspaceName = (TextBox)Window.FindName("TxtModalWorkspaceName");
         _modalCategoryGrid = (UniformGrid)Window.FindName("ModalCategoryGrid");
@@ -327,6 +329,8 @@ public class MainWindowController
         _modalEntries = capturedEntries;
         _modalCategory = editing ? workspace.Category : Categories[0];
         _modalIcon = editing ? workspace.Icon : Icons[0];
+        // Editing shows the glyph of the edit button; creating keeps the XAML's own.
+        _modalTitleIcon.Text = editing ? "\uE70F" : "\uE722";
         _modalTitleText.Text = editing ? "WORKSPACE BEARBEITEN" : "WORKSPACE ERSTELLEN";
         _btnModalSave.Content = editing ? "Speichern" : "Erzeugen & Speichern";
         _btnModalDelete.Visibility = editing ? Visibility.Visible : Visibility.Collapsed;
