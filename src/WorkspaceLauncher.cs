@@ -113,11 +113,12 @@ public static class WorkspaceLauncher
                 // The shell opens the URL in the default browser.
                 return new ProcessStartInfo(entry.WebsiteUrl) { UseShellExecute = true };
             case "file":
-                if (!String.IsNullOrEmpty(entry.AppPath))
+                if (String.IsNullOrEmpty(entry.AppPath))
                 {
-                    return ProgramStartInfo(entry.AppPath, withDocument ? Quote(entry.FilePath) : "");
+                    return withDocument ? new ProcessStartInfo(entry.FilePath) { UseShellExecute = true } : null;
                 }
-                return withDocument ? new ProcessStartInfo(entry.FilePath) { UseShellExecute = true } : null;
+                // A file with its app starts like an application entry.
+                goto case "application";
             case "folder":
                 return new ProcessStartInfo("explorer.exe", Quote(entry.FilePath));
             default:
