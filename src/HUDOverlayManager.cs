@@ -31,6 +31,10 @@ public class HUDOverlayManager
         // Close any existing previews
         ClosePreview();
 
+        // Screen bounds and entry frames are physical pixels, while WPF places windows and
+        // elements in device-independent units, so both are divided by the display scaling.
+        DpiScale dpi = VisualTreeHelper.GetDpi(Application.Current.MainWindow);
+
         // One overlay window is made per monitor, sized to that monitor's full bounds rather than
         // its work area, so it also covers the taskbar.
         foreach (System.Windows.Forms.Screen screen in System.Windows.Forms.Screen.AllScreens)
@@ -42,10 +46,10 @@ public class HUDOverlayManager
                 Background = Brushes.Transparent,
                 Topmost = true,
                 ShowInTaskbar = false,
-                Left = screen.Bounds.Left,
-                Top = screen.Bounds.Top,
-                Width = screen.Bounds.Width,
-                Height = screen.Bounds.Height,
+                Left = screen.Bounds.Left / dpi.DpiScaleX,
+                Top = screen.Bounds.Top / dpi.DpiScaleY,
+                Width = screen.Bounds.Width / dpi.DpiScaleX,
+                Height = screen.Bounds.Height / dpi.DpiScaleY,
                 WindowStartupLocation = WindowStartupLocation.Manual
             };
 
@@ -150,16 +154,16 @@ public class HUDOverlayManager
                 {
                     // Entries are stored in virtual-screen coordinates, while Canvas positions are
                     // relative to this overlay window, whose top-left is the screen's top-left.
-                    // Example: FrameX 2100 on a screen starting at Left 1920 gives localX 180.
-                    double localX = entry.FrameX - screen.Bounds.Left;
-                    double localY = entry.FrameY - screen.Bounds.Top;
+                    // Example: FrameX 2100 on a screen starting at Left 1920 gives localX 180 at 100%.
+                    double localX = (entry.FrameX - screen.Bounds.Left) / dpi.DpiScaleX;
+                    double localY = (entry.FrameY - screen.Bounds.Top) / dpi.DpiScaleY;
 
                     // The box is never smaller than 160 x 90, so the labels stay readable for tiny
                     // or zero-sized entries; the size label still shows the real dimensions.
                     Grid hudGrid = new Grid
                     {
-                        Width = Math.Max(entry.Width, 160),
-                        Height = Math.Max(entry.Height, 90),
+                        Width = Math.Max(entry.Width / dpi.DpiScaleX, 160),
+                        Height = Math.Max(entry.Height / dpi.DpiScaleY, 90),
                         Background = new SolidColorBrush(Color.FromArgb(10, 0, 242, 255))
                     };
 
@@ -254,7 +258,7 @@ public class HUDOverlayManager
                             FontSize = 8,
                             Foreground = new SolidColorBrush(Color.FromArgb(170, 0, 242, 255)),
                             Margin = new Thickness(4, 4, 0, 0),
-                            MaxWidth = Math.Max(entry.Width - 30, 140),
+                            MaxWidth = Math.Max(entry.Width / dpi.DpiScaleX - 30, 140),
                             TextTrimming = TextTrimming.CharacterEllipsis
                         };
                         infoPanel.Children.Add(subText);
@@ -321,7 +325,7 @@ public class HUDOverlayManager
                     DoubleAnimation moveAnim = new DoubleAnimation
                     {
                         From = 0,
-                        To = Math.Max(entry.Height - 2, 88),
+                        To = Math.Max(entry.Height / dpi.DpiScaleY - 2, 88),
                         Duration = new Duration(TimeSpan.FromSeconds(3)),
                         AutoReverse = true,
                         RepeatBehavior = RepeatBehavior.Forever
