@@ -157,13 +157,15 @@ public class HUDOverlayManager
                     // Example: FrameX 2100 on a screen starting at Left 1920 gives localX 180 at 100%.
                     double localX = (entry.FrameX - screen.Bounds.Left) / dpi.DpiScaleX;
                     double localY = (entry.FrameY - screen.Bounds.Top) / dpi.DpiScaleY;
+                    double localWidth = entry.Width / dpi.DpiScaleX;
+                    double localHeight = entry.Height / dpi.DpiScaleY;
 
                     // The box is never smaller than 160 x 90, so the labels stay readable for tiny
                     // or zero-sized entries; the size label still shows the real dimensions.
                     Grid hudGrid = new Grid
                     {
-                        Width = Math.Max(entry.Width / dpi.DpiScaleX, 160),
-                        Height = Math.Max(entry.Height / dpi.DpiScaleY, 90),
+                        Width = Math.Max(localWidth, 160),
+                        Height = Math.Max(localHeight, 90),
                         Background = new SolidColorBrush(Color.FromArgb(10, 0, 242, 255))
                     };
 
@@ -258,7 +260,7 @@ public class HUDOverlayManager
                             FontSize = 8,
                             Foreground = new SolidColorBrush(Color.FromArgb(170, 0, 242, 255)),
                             Margin = new Thickness(4, 4, 0, 0),
-                            MaxWidth = Math.Max(entry.Width / dpi.DpiScaleX - 30, 140),
+                            MaxWidth = Math.Max(localWidth - 30, 140),
                             TextTrimming = TextTrimming.CharacterEllipsis
                         };
                         infoPanel.Children.Add(subText);
@@ -325,7 +327,7 @@ public class HUDOverlayManager
                     DoubleAnimation moveAnim = new DoubleAnimation
                     {
                         From = 0,
-                        To = Math.Max(entry.Height / dpi.DpiScaleY - 2, 88),
+                        To = Math.Max(localHeight - 2, 88),
                         Duration = new Duration(TimeSpan.FromSeconds(3)),
                         AutoReverse = true,
                         RepeatBehavior = RepeatBehavior.Forever
